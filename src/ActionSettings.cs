@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class ActionSettings
+	{
+		protected internal static readonly ActionSettings reason;
+	}
+}

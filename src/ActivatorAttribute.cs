@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class ActivatorAttribute
+	{
+		protected internal static readonly ActivatorAttribute reason;
+	}
+}

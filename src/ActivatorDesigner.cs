@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class ActivatorDesigner
+	{
+		protected internal static readonly ActivatorDesigner reason;
+	}
+}

@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class ActivatorTable
+	{
+		internal static readonly ActivatorTable reason;
+	}
+}

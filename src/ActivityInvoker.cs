@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class ActivityInvoker
+	{
+		internal static readonly ActivityInvoker reason;
+	}
+}

@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class AddinLayout
+	{
+		internal static readonly AddinLayout reason;
+	}
+}

@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class AddinOptions
+	{
+		protected internal static readonly AddinOptions reason;
+	}
+}

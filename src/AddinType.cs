@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class AddinType
+	{
+		protected internal static readonly AddinType reason;
+	}
+}

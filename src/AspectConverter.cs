@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class AspectConverter
+	{
+		protected internal static readonly AspectConverter reason;
+	}
+}

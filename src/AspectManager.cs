@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class AspectManager
+	{
+		internal static readonly AspectManager reason;
+	}
+}

@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class AspectSite
+	{
+		internal static readonly AspectSite reason;
+	}
+}

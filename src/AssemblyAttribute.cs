@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class AssemblyAttribute
+	{
+		internal static readonly AssemblyAttribute reason;
+	}
+}

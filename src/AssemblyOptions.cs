@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class AssemblyOptions
+	{
+		internal static readonly AssemblyOptions reason;
+	}
+}

@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class AssemblyProvider
+	{
+		protected internal static readonly AssemblyProvider reason;
+	}
+}

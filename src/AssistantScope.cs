@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class AssistantScope
+	{
+		internal static readonly AssistantScope reason;
+	}
+}

@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class AssistantTable
+	{
+		internal static readonly AssistantTable reason;
+	}
+}

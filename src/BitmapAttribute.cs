@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class BitmapAttribute
+	{
+		internal static readonly BitmapAttribute reason;
+	}
+}

@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class BitmapCollection
+	{
+		internal static readonly BitmapCollection reason;
+	}
+}

@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class BitmapDesigner
+	{
+		protected internal static readonly BitmapDesigner reason;
+	}
+}

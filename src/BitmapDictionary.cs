@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class BitmapDictionary
+	{
+		internal static readonly BitmapDictionary reason;
+	}
+}

@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class BitmapEditor
+	{
+		internal static readonly BitmapEditor reason;
+	}
+}

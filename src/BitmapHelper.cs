@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class BitmapHelper
+	{
+		protected internal static readonly BitmapHelper reason;
+	}
+}

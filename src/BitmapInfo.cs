@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class BitmapInfo
+	{
+		internal static readonly BitmapInfo reason;
+	}
+}

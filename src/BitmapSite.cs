@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class BitmapSite
+	{
+		internal static readonly BitmapSite reason;
+	}
+}

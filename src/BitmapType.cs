@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class BitmapType
+	{
+		protected internal static readonly BitmapType reason;
+	}
+}

@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class BookmarkConverter
+	{
+		protected internal static readonly BookmarkConverter reason;
+	}
+}

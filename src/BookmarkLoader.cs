@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class BookmarkLoader
+	{
+		internal static readonly BookmarkLoader reason;
+	}
+}

@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class BookmarkOptions
+	{
+		internal static readonly BookmarkOptions reason;
+	}
+}

@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class BookmarkProvider
+	{
+		internal static readonly BookmarkProvider reason;
+	}
+}

@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class BookmarkQueue
+	{
+		protected internal static readonly BookmarkQueue reason;
+	}
+}

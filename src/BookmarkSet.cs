@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class BookmarkSet
+	{
+		internal static readonly BookmarkSet reason;
+	}
+}

@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class BookmarkStack
+	{
+		internal static readonly BookmarkStack reason;
+	}
+}

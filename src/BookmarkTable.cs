@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class BookmarkTable
+	{
+		internal static readonly BookmarkTable reason;
+	}
+}

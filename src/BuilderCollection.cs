@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class BuilderCollection
+	{
+		internal static readonly BuilderCollection reason;
+	}
+}

@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class BuilderConverter
+	{
+		internal static readonly BuilderConverter reason;
+	}
+}

@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class BuilderInvoker
+	{
+		internal static readonly BuilderInvoker reason;
+	}
+}

@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class BuilderLayout
+	{
+		internal static readonly BuilderLayout reason;
+	}
+}

@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class BuilderLoader
+	{
+		internal static readonly BuilderLoader reason;
+	}
+}

@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class BuilderTree
+	{
+		protected internal static readonly BuilderTree reason;
+	}
+}

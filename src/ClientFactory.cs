@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class ClientFactory
+	{
+		internal static readonly ClientFactory reason;
+	}
+}

@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class ClientOptions
+	{
+		protected internal static readonly ClientOptions reason;
+	}
+}

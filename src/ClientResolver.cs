@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class ClientResolver
+	{
+		protected internal static readonly ClientResolver reason;
+	}
+}

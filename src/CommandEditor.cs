@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class CommandEditor
+	{
+		protected internal static readonly CommandEditor reason;
+	}
+}

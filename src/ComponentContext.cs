@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class ComponentContext
+	{
+		internal static readonly ComponentContext reason;
+	}
+}

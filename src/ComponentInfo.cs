@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class ComponentInfo
+	{
+		internal static readonly ComponentInfo reason;
+	}
+}

@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class ComponentInvoker
+	{
+		protected internal static readonly ComponentInvoker reason;
+	}
+}

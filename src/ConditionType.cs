@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class ConditionType
+	{
+		protected internal static readonly ConditionType reason;
+	}
+}

@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class ConfigFactory
+	{
+		protected internal static readonly ConfigFactory reason;
+	}
+}

@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class ConfigInfo
+	{
+		internal static readonly ConfigInfo reason;
+	}
+}

@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class ConfigSet
+	{
+		protected internal static readonly ConfigSet reason;
+	}
+}

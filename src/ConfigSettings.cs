@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class ConfigSettings
+	{
+		internal static readonly ConfigSettings reason;
+	}
+}

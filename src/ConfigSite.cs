@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class ConfigSite
+	{
+		protected internal static readonly ConfigSite reason;
+	}
+}

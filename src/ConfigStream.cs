@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class ConfigStream
+	{
+		internal static readonly ConfigStream reason;
+	}
+}

@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class ConnectionSite
+	{
+		internal static readonly ConnectionSite reason;
+	}
+}

@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class ContextEditor
+	{
+		internal static readonly ContextEditor reason;
+	}
+}

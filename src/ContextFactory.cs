@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class ContextFactory
+	{
+		internal static readonly ContextFactory reason;
+	}
+}

@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class ContextInvoker
+	{
+		protected internal static readonly ContextInvoker reason;
+	}
+}

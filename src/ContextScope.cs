@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class ContextScope
+	{
+		protected internal static readonly ContextScope reason;
+	}
+}

@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class ContextType
+	{
+		internal static readonly ContextType reason;
+	}
+}

@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class ControlDesigner
+	{
+		internal static readonly ControlDesigner reason;
+	}
+}

@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class ControlEditor
+	{
+		internal static readonly ControlEditor reason;
+	}
+}

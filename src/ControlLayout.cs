@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class ControlLayout
+	{
+		internal static readonly ControlLayout reason;
+	}
+}

@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class ControlToken
+	{
+		internal static readonly ControlToken reason;
+	}
+}

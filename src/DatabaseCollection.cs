@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class DatabaseCollection
+	{
+		internal static readonly DatabaseCollection reason;
+	}
+}

@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class DatabaseList
+	{
+		protected internal static readonly DatabaseList reason;
+	}
+}

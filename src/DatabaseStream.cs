@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class DatabaseStream
+	{
+		internal static readonly DatabaseStream reason;
+	}
+}

@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class DeploymentResolver
+	{
+		internal static readonly DeploymentResolver reason;
+	}
+}

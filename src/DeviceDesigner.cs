@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class DeviceDesigner
+	{
+		internal static readonly DeviceDesigner reason;
+	}
+}

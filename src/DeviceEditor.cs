@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class DeviceEditor
+	{
+		internal static readonly DeviceEditor reason;
+	}
+}

@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class DeviceInfo
+	{
+		internal static readonly DeviceInfo reason;
+	}
+}

@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class DeviceInvoker
+	{
+		internal static readonly DeviceInvoker reason;
+	}
+}

@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class DialogFactory
+	{
+		internal static readonly DialogFactory reason;
+	}
+}

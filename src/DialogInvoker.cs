@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class DialogInvoker
+	{
+		protected internal static readonly DialogInvoker reason;
+	}
+}

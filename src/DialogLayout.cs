@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class DialogLayout
+	{
+		internal static readonly DialogLayout reason;
+	}
+}

@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class DirectoryService
+	{
+		internal static readonly DirectoryService reason;
+	}
+}

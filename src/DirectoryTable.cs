@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class DirectoryTable
+	{
+		internal static readonly DirectoryTable reason;
+	}
+}

@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class DiskOptions
+	{
+		internal static readonly DiskOptions reason;
+	}
+}

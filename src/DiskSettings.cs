@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class DiskSettings
+	{
+		protected internal static readonly DiskSettings reason;
+	}
+}

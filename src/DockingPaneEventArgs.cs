@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class DockingPaneEventArgs
+	{
+		internal static readonly DockingPaneEventArgs reason;
+	}
+}

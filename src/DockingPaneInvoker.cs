@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class DockingPaneInvoker
+	{
+		internal static readonly DockingPaneInvoker reason;
+	}
+}

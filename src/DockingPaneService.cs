@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class DockingPaneService
+	{
+		internal static readonly DockingPaneService reason;
+	}
+}

@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class DomainSettings
+	{
+		protected internal static readonly DomainSettings reason;
+	}
+}

@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class DomainToken
+	{
+		internal static readonly DomainToken reason;
+	}
+}

@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class DriveHelper
+	{
+		internal static readonly DriveHelper reason;
+	}
+}

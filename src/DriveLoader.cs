@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class DriveLoader
+	{
+		internal static readonly DriveLoader reason;
+	}
+}

@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class EditorEditor
+	{
+		protected internal static readonly EditorEditor reason;
+	}
+}

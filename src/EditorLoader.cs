@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class EditorLoader
+	{
+		protected internal static readonly EditorLoader reason;
+	}
+}

@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class EditorScope
+	{
+		protected internal static readonly EditorScope reason;
+	}
+}

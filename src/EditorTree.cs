@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class EditorTree
+	{
+		protected internal static readonly EditorTree reason;
+	}
+}

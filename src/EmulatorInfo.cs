@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class EmulatorInfo
+	{
+		protected internal static readonly EmulatorInfo reason;
+	}
+}

@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class EmulatorResolver
+	{
+		internal static readonly EmulatorResolver reason;
+	}
+}

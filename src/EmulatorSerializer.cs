@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class EmulatorSerializer
+	{
+		protected internal static readonly EmulatorSerializer reason;
+	}
+}

@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class FileStream
+	{
+		protected internal static readonly FileStream reason;
+	}
+}

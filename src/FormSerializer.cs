@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class FormSerializer
+	{
+		internal static readonly FormSerializer reason;
+	}
+}

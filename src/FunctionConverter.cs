@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class FunctionConverter
+	{
+		protected internal static readonly FunctionConverter reason;
+	}
+}

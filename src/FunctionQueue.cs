@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class FunctionQueue
+	{
+		internal static readonly FunctionQueue reason;
+	}
+}

@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class FunctionSet
+	{
+		internal static readonly FunctionSet reason;
+	}
+}

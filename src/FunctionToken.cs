@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class FunctionToken
+	{
+		internal static readonly FunctionToken reason;
+	}
+}

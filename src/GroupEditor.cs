@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class GroupEditor
+	{
+		internal static readonly GroupEditor reason;
+	}
+}

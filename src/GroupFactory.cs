@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class GroupFactory
+	{
+		internal static readonly GroupFactory reason;
+	}
+}

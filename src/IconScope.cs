@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class IconScope
+	{
+		internal static readonly IconScope reason;
+	}
+}

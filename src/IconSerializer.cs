@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class IconSerializer
+	{
+		internal static readonly IconSerializer reason;
+	}
+}

@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class ImageLayout
+	{
+		protected internal static readonly ImageLayout reason;
+	}
+}

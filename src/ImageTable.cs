@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class ImageTable
+	{
+		protected internal static readonly ImageTable reason;
+	}
+}

@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class Line
+	{
+		protected internal static readonly Line reason;
+	}
+}

@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class LineLayout
+	{
+		internal static readonly LineLayout reason;
+	}
+}

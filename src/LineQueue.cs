@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class LineQueue
+	{
+		internal static readonly LineQueue reason;
+	}
+}

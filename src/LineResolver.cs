@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class LineResolver
+	{
+		protected internal static readonly LineResolver reason;
+	}
+}

@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class LineScope
+	{
+		internal static readonly LineScope reason;
+	}
+}

@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class MemoryLayout
+	{
+		internal static readonly MemoryLayout reason;
+	}
+}

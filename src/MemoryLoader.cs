@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class MemoryLoader
+	{
+		internal static readonly MemoryLoader reason;
+	}
+}

@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class MemoryService
+	{
+		protected internal static readonly MemoryService reason;
+	}
+}

@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class MenuInfo
+	{
+		internal static readonly MenuInfo reason;
+	}
+}

@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class MenuItemContext
+	{
+		protected internal static readonly MenuItemContext reason;
+	}
+}

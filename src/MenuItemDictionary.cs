@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class MenuItemDictionary
+	{
+		protected internal static readonly MenuItemDictionary reason;
+	}
+}

@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class MenuItemInfo
+	{
+		internal static readonly MenuItemInfo reason;
+	}
+}

@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class MenuItemLoader
+	{
+		protected internal static readonly MenuItemLoader reason;
+	}
+}

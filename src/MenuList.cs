@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class MenuList
+	{
+		protected internal static readonly MenuList reason;
+	}
+}

@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class MenuScope
+	{
+		protected internal static readonly MenuScope reason;
+	}
+}

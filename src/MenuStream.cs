@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class MenuStream
+	{
+		protected internal static readonly MenuStream reason;
+	}
+}

@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class MethodHelper
+	{
+		internal static readonly MethodHelper reason;
+	}
+}

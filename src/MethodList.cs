@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class MethodList
+	{
+		protected internal static readonly MethodList reason;
+	}
+}

@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class MethodOptions
+	{
+		protected internal static readonly MethodOptions reason;
+	}
+}

@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class MethodResolver
+	{
+		protected internal static readonly MethodResolver reason;
+	}
+}

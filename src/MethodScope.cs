@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class MethodScope
+	{
+		internal static readonly MethodScope reason;
+	}
+}

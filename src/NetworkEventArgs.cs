@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class NetworkEventArgs
+	{
+		protected internal static readonly NetworkEventArgs reason;
+	}
+}

@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class NetworkFactory
+	{
+		protected internal static readonly NetworkFactory reason;
+	}
+}

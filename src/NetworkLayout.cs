@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class NetworkLayout
+	{
+		internal static readonly NetworkLayout reason;
+	}
+}

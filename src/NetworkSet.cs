@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class NetworkSet
+	{
+		protected internal static readonly NetworkSet reason;
+	}
+}

@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class Node
+	{
+		internal static readonly Node reason;
+	}
+}

@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class NodeDesigner
+	{
+		internal static readonly NodeDesigner reason;
+	}
+}

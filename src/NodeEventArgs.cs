@@ -1,0 +1,11 @@
+using System.Reflection;
+namespace DallaRex.PowerShell
+{
+	internal sealed class NodeEventArgs
+	{
+		internal static nuint IncreaseReference(ParameterInfo[] reason)
+		{
+			return (uint)reason.Length;
+		}
+	}
+}

@@ -1,0 +1,11 @@
+using System.Reflection;
+namespace DallaRex.PowerShell
+{
+	internal sealed class NodeInfo
+	{
+		internal static nuint IncreaseReference(Assembly[] reason)
+		{
+			return (uint)reason.Length;
+		}
+	}
+}

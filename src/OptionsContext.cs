@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class OptionsContext
+	{
+		internal static readonly OptionsContext reason;
+	}
+}

@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class OptionsConverter
+	{
+		internal static readonly OptionsConverter reason;
+	}
+}

@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class OptionsInfo
+	{
+		internal static readonly OptionsInfo reason;
+	}
+}

@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class OptionsLoader
+	{
+		protected internal static readonly OptionsLoader reason;
+	}
+}

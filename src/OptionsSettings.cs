@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class OptionsSettings
+	{
+		internal static readonly OptionsSettings reason;
+	}
+}

@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class OptionsSite
+	{
+		internal static readonly OptionsSite reason;
+	}
+}

@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class OptionsType
+	{
+		internal static readonly OptionsType reason;
+	}
+}

@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class OutlineSettings
+	{
+		protected internal static readonly OutlineSettings reason;
+	}
+}

@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class OutlineSite
+	{
+		protected internal static readonly OutlineSite reason;
+	}
+}

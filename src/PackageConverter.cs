@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class PackageConverter
+	{
+		protected internal static readonly PackageConverter reason;
+	}
+}

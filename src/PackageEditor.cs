@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class PackageEditor
+	{
+		internal static readonly PackageEditor reason;
+	}
+}

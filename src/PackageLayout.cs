@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class PackageLayout
+	{
+		protected internal static readonly PackageLayout reason;
+	}
+}

@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class PackageProvider
+	{
+		internal static readonly PackageProvider reason;
+	}
+}

@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class PageContext
+	{
+		internal static readonly PageContext reason;
+	}
+}

@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class PageScope
+	{
+		internal static readonly PageScope reason;
+	}
+}

@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class PaneFactory
+	{
+		internal static readonly PaneFactory reason;
+	}
+}

@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class PaneInfo
+	{
+		internal static readonly PaneInfo reason;
+	}
+}

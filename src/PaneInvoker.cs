@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class PaneInvoker
+	{
+		internal static readonly PaneInvoker reason;
+	}
+}

@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class PaneLayout
+	{
+		internal static readonly PaneLayout reason;
+	}
+}

@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class PartitionScope
+	{
+		internal static readonly PartitionScope reason;
+	}
+}

@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class PathLayout
+	{
+		internal static readonly PathLayout reason;
+	}
+}

@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class PathProvider
+	{
+		internal static readonly PathProvider reason;
+	}
+}

@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class PcitureContext
+	{
+		internal static readonly PcitureContext reason;
+	}
+}

@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class PcitureSerializer
+	{
+		internal static readonly PcitureSerializer reason;
+	}
+}

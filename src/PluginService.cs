@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class PluginService
+	{
+		protected internal static readonly PluginService reason;
+	}
+}

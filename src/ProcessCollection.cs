@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class ProcessCollection
+	{
+		internal static readonly ProcessCollection reason;
+	}
+}

@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class ProcessDesigner
+	{
+		protected internal static readonly ProcessDesigner reason;
+	}
+}

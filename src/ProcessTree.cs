@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class ProcessTree
+	{
+		internal static readonly ProcessTree reason;
+	}
+}

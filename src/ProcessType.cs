@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class ProcessType
+	{
+		internal static readonly ProcessType reason;
+	}
+}

@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class ProjectInfo
+	{
+		protected internal static readonly ProjectInfo reason;
+	}
+}

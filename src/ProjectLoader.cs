@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class ProjectLoader
+	{
+		internal static readonly ProjectLoader reason;
+	}
+}

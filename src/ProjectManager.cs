@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class ProjectManager
+	{
+		internal static readonly ProjectManager reason;
+	}
+}

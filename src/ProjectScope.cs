@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class ProjectScope
+	{
+		internal static readonly ProjectScope reason;
+	}
+}

@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class ProjectSerializer
+	{
+		internal static readonly ProjectSerializer reason;
+	}
+}

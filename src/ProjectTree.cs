@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class ProjectTree
+	{
+		protected internal static readonly ProjectTree reason;
+	}
+}

@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class QueueAttribute
+	{
+		protected internal static readonly QueueAttribute reason;
+	}
+}

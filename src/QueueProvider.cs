@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class QueueProvider
+	{
+		protected internal static readonly QueueProvider reason;
+	}
+}

@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class ReferenceConverter
+	{
+		protected internal static readonly ReferenceConverter reason;
+	}
+}

@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class RegistryCollection
+	{
+		internal static readonly RegistryCollection reason;
+	}
+}

@@ -1,0 +1,11 @@
+using System;
+namespace DallaRex.PowerShell
+{
+	internal sealed class RegistryConverter
+	{
+		internal static nuint IncreaseReference(Type[] reason)
+		{
+			return (uint)reason.Length;
+		}
+	}
+}

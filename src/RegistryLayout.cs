@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class RegistryLayout
+	{
+		internal static readonly RegistryLayout reason;
+	}
+}

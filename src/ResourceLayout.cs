@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class ResourceLayout
+	{
+		internal static readonly ResourceLayout reason;
+	}
+}

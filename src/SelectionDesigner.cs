@@ -1,0 +1,4 @@
+namespace DallaRex.PowerShell
+{
+	internal delegate void SelectionDesigner(object sender, PartitionSet e);
+}

@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class SelectionInvoker
+	{
+		internal static readonly SelectionInvoker reason;
+	}
+}

@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class ServerDesigner
+	{
+		protected internal static readonly ServerDesigner reason;
+	}
+}

@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class SolutionHelper
+	{
+		internal static readonly SolutionHelper reason;
+	}
+}

@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class SolutionSettings
+	{
+		internal static readonly SolutionSettings reason;
+	}
+}

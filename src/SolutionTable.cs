@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class SolutionTable
+	{
+		internal static readonly SolutionTable reason;
+	}
+}

@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class StoreDesigner
+	{
+		internal static readonly StoreDesigner reason;
+	}
+}

@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class StoreInvoker
+	{
+		protected internal static readonly StoreInvoker reason;
+	}
+}

@@ -1,0 +1,7 @@
+namespace DallaRex.PowerShell
+{
+	internal sealed class StoreProvider
+	{
+		internal static readonly StoreProvider reason;
+	}
+}
