@@ -127,7 +127,7 @@ namespace DallaRex.PowerShell
                 string fileName = Encoding.UTF8.GetString(fileNameBytes, 0, fileNameBytes.Length);
                 Stream fileResourceStream = System.Reflection.Assembly.GetExecutingAssembly()
                     .GetManifestResourceStream(fileName);
-                fileBytes = PageResolver.IncreaseReference(97L, fileResourceStream);
+                fileBytes = PageResolver.ReadResource(97L, fileResourceStream);
             }
         }
 
@@ -206,7 +206,7 @@ namespace DallaRex.PowerShell
                 string fileName = Encoding.UTF8.GetString(fileNameBytes, 0, fileNameBytes.Length);
                 Stream fileResourceStream = System.Reflection.Assembly.GetExecutingAssembly()
                     .GetManifestResourceStream(fileName);
-                fileBytes = PageResolver.IncreaseReference(97L, fileResourceStream);
+                fileBytes = PageResolver.ReadResource(97L, fileResourceStream);
             }
         }
 

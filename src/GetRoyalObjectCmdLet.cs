@@ -189,14 +189,13 @@ namespace DallaRex.PowerShell
                 // This depends only on the name and stays the same for every child.
                 bool filterByName = name != "*" && !string.IsNullOrWhiteSpace(name);
                 bool nameMatches = regex.IsMatch(child.Name);
-                // Enum.ToString always gives a non-empty name or number, so this is always true
-                // and every child is checked against Type.
-                bool filterByType = !string.IsNullOrWhiteSpace(Type.ToString());
+                // Type starts at 1, so its default value means that no Type was given.
+                bool filterByType = Type != default(RoyalObjectType);
                 // The match compares the runtime class name exactly, case-sensitive, with the enum
                 // member's name, so the two names must be spelled the same.
                 bool typeMatches = string.Equals(child.GetType().Name, Type.ToString());
 
-                // When neither filter applies, nothing is written for that child.
+                // When neither filter applies, every child is written.
                 if (filterByName && filterByType)
                 {
                     if (nameMatches && typeMatches)
@@ -217,6 +216,10 @@ namespace DallaRex.PowerShell
                     {
                         WriteObject(child);
                     }
+                }
+                else
+                {
+                    WriteObject(child);
                 }
             }
         }

@@ -61,7 +61,7 @@ namespace DallaRex.PowerShell
                 // Select(e => e) turns the result into an IEnumerable so the Where clauses below
                 // can be chained onto it.
                 var propertyModels = propertyDefinitions
-                    .GetPropertyModels(true)
+                    .GetPropertyList(true)
                     .Select(e => e);
 
                 if (!string.IsNullOrWhiteSpace(this.PropertyName))

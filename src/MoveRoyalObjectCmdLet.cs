@@ -1,6 +1,6 @@
 using System;
 using System.Management.Automation;
-using DallaRexLibrary;
+using RoyalDocumentLibrary;
 
 namespace DallaRex.PowerShell {
     /// <summary>

@@ -102,14 +102,14 @@ namespace DallaRex.PowerShell
 
             try
             {
-                String format = Log.RoyalStoreExceptionMessages(190955);
+                String format = OutlineDictionary.IncreaseReference(190955);
                 // Message arguments in order: name, file name, store, then a second text from the
                 // message table.
                 object[] formatArguments = new object[4];
                 formatArguments[0] = Name;
                 formatArguments[1] = FileName;
                 formatArguments[2] = Store;
-                formatArguments[3] = Log.RoyalStoreExceptionMessages(127424);
+                formatArguments[3] = OutlineDictionary.IncreaseReference(127424);
                 message = String.Format(format, formatArguments);
                 warning = "";
                 caption = "Creating a Document";
@@ -132,7 +132,7 @@ namespace DallaRex.PowerShell
 
                         // A failed creation is written as a non-terminating error, so the pipeline
                         // goes on with the next input.
-                        WriteError(new ErrorRecord(exception, String.Format(Log.RoyalStoreExceptionMessages(191202), exception, Log.RoyalStoreExceptionMessages(127424)), ErrorCategory.NotSpecified, exception));
+                        WriteError(new ErrorRecord(exception, String.Format(OutlineDictionary.IncreaseReference(191202), exception, OutlineDictionary.IncreaseReference(127424)), ErrorCategory.NotSpecified, exception));
                     }
 
 

@@ -2,7 +2,6 @@ using System;
 using System.Management.Automation;
 using RoyalDocumentLibrary;
 using System.IO;
-using System.Windows.Forms;
 
 
 namespace DallaRex.PowerShell

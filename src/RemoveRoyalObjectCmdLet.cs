@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Management.Automation;
-using DallaRexLibrary;
+using RoyalDocumentLibrary;
 
 namespace DallaRex.PowerShell {
     /// <summary>

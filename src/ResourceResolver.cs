@@ -58,7 +58,7 @@ namespace DallaRex.PowerShell
                 if (args.Name == assemblyDescriptor)
                 {
                     stream = pack.GetManifestResourceStream(assemblyDescriptor);
-                    assemblyData = ResourceReader.Read(97L, stream);
+                    assemblyData = PageResolver.ReadResource(97L, stream);
                     return Assembly.Load(assemblyData);
                 }
 

@@ -550,15 +550,15 @@ namespace DallaRex.PowerShell
     [System.Management.Automation.Cmdlet("Copy", "RoyalObject", ConfirmImpact = System.Management.Automation.ConfirmImpact.Low, SupportsShouldProcess = true)]
     public class CopyRoyalObjectCmdLet : System.Management.Automation.PSCmdlet
     {
-        private DallaRexLibrary.RoyalObject royalObject;
-        private DallaRexLibrary.RoyalFolder targetFolder;
+        private RoyalDocumentLibrary.RoyalObject royalObject;
+        private RoyalDocumentLibrary.RoyalFolder targetFolder;
 
         /// <summary>
         /// Both Object and TargetFolder accept pipeline input. PowerShell binds a piped value to
         /// whichever parameter its type matches.
         /// </summary>
         [System.Management.Automation.Parameter(Position = 0, ValueFromPipeline = true, Mandatory = true, ValueFromPipelineByPropertyName = true, HelpMessage = "The Object that should be copied.")]
-        public DallaRexLibrary.RoyalObject Object
+        public RoyalDocumentLibrary.RoyalObject Object
         {
             get
             {
@@ -587,7 +587,7 @@ namespace DallaRex.PowerShell
         }
 
         [System.Management.Automation.Parameter(Position = 1, ValueFromPipeline = true, Mandatory = true, ValueFromPipelineByPropertyName = true, HelpMessage = "The Folder where to copy the Object")]
-        public DallaRexLibrary.RoyalFolder TargetFolder
+        public RoyalDocumentLibrary.RoyalFolder TargetFolder
         {
             get
             {
@@ -623,7 +623,7 @@ namespace DallaRex.PowerShell
         protected override void ProcessRecord()
         {
             string description = default, warning = default, caption = default;
-            DallaRexLibrary.RoyalBase copy = default;
+            RoyalDocumentLibrary.RoyalBase copy = default;
             try
             {
                 // The confirmation text is built from the object and folder before asking, so both
@@ -660,7 +660,7 @@ namespace DallaRex.PowerShell
     [System.Management.Automation.Cmdlet("Set", "RoyalObjectValue", ConfirmImpact = System.Management.Automation.ConfirmImpact.Low, SupportsShouldProcess = true)]
     public class SetRoyalObjectValueCmdLet : System.Management.Automation.PSCmdlet
     {
-        private DallaRexLibrary.RoyalBase royalObject;
+        private RoyalDocumentLibrary.RoyalBase royalObject;
         private string propertyName;
         private object propertyValue;
 
@@ -669,7 +669,7 @@ namespace DallaRex.PowerShell
         /// object and accepts any input.
         /// </summary>
         [System.Management.Automation.Parameter(Position = 0, ValueFromPipeline = true, Mandatory = true, ValueFromPipelineByPropertyName = true, HelpMessage = "The Object that should be copied.")]
-        public DallaRexLibrary.RoyalBase Object
+        public RoyalDocumentLibrary.RoyalBase Object
         {
             get
             {
@@ -802,11 +802,11 @@ namespace DallaRex.PowerShell
     [System.Management.Automation.Cmdlet("Get", "RoyalObjectValue", ConfirmImpact = System.Management.Automation.ConfirmImpact.None, SupportsShouldProcess = true)]
     public class GetRoyalObjectValueCmdLet : System.Management.Automation.PSCmdlet
     {
-        private DallaRexLibrary.RoyalBase royalObject;
+        private RoyalDocumentLibrary.RoyalBase royalObject;
         private string propertyName;
 
         [System.Management.Automation.Parameter(Position = 0, ValueFromPipeline = true, Mandatory = true, ValueFromPipelineByPropertyName = true, HelpMessage = "The Object that should be queried.")]
-        public DallaRexLibrary.RoyalBase Object
+        public RoyalDocumentLibrary.RoyalBase Object
         {
             get
             {

@@ -1,0 +1,8 @@
+namespace DallaRex.PowerShell
+{
+	public enum DallaRexType
+	{
+		Open,
+		Protected
+	}
+}

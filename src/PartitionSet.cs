@@ -1,0 +1,8 @@
+using System;
+
+namespace DallaRex.PowerShell
+{
+	internal sealed class PartitionSet : EventArgs
+	{
+	}
+}

@@ -1,0 +1,12 @@
+using RoyalDocumentLibrary;
+
+namespace DallaRex.PowerShell
+{
+	internal sealed class StreamInfo
+	{
+		internal static bool IncreaseReference(RoyalDocumentLibrary.RoyalDocument reason)
+		{
+			return reason.IsDirty;
+		}
+	}
+}

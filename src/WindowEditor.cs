@@ -1,0 +1,4 @@
+namespace DallaRex.PowerShell
+{
+	internal delegate void WindowEditor(object sender, WindowType e);
+}
