@@ -126,8 +126,8 @@ namespace DallaRex.PowerShell
                     : ControlEditor.IncreaseReference(DockingPaneService.IncreaseReference(processPath, ResourceLayout.IncreaseReference(this)));
 
                 var openDocuments = PackageConverter.IncreaseReference(BitmapType.IncreaseReference(BookmarkOptions.IncreaseReference(this)));
-                // Each open document in the store is compared with the target path. Every mismatch
-                // produces its own error record, and the loop keeps going after each one.
+                // Each open document in the store is compared with the target path. A document that
+                // is already open there produces an error record, and the loop keeps going.
                 try
                 {
                     while (SelectionInvoker.IncreaseReference(ref openDocuments))

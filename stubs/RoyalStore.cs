@@ -88,10 +88,6 @@ namespace RoyalDocumentLibrary
                 Recurse = recurse;
             }
 
-            public SortCriteria Criteria1 { get { return criteria[0]; } }
-
-            public SortDirection Direction1 { get { return directions[0]; } }
-
             public bool Recurse { get; private set; }
 
             internal List<RoyalBase> Sort(IEnumerable<RoyalBase> objects)
@@ -122,9 +118,6 @@ namespace RoyalDocumentLibrary
         {
             UserName = userName;
             Name = name;
-            Platform = platform;
-            Timeout = timeout;
-            Arguments = arguments;
             Documents = new List<RoyalDocument>();
         }
 
@@ -138,12 +131,6 @@ namespace RoyalDocumentLibrary
         public string Name { get; private set; }
 
         public string URL { get; set; }
-
-        public Platforms Platform { get; private set; }
-
-        public int Timeout { get; private set; }
-
-        public string[] Arguments { get; private set; }
 
         public List<RoyalDocument> Documents { get; private set; }
 
