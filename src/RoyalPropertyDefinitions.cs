@@ -35,7 +35,6 @@ namespace DallaRex.PowerShell
             {
                 classNames.Add(type.Name);
                 typedHierarchy[type.Name] = type == typeof(RoyalBase) ? null : type.BaseType.Name;
-                classDescriptions[type.Name] = type.FullName;
 
                 foreach (var property in type.GetProperties(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.DeclaredOnly))
                 {
