@@ -1,12 +1,13 @@
 // Stand-in for the document library's document (RoyalDocumentLibrary), which no package registry
 // serves: a folder tree with a trashcan and named values, saved to and loaded from an XML file,
-// encrypted when the document has a password.
+// encrypted when the document has a password, with the setting tables of its RoyalFile objects.
 using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Text;
 using System.Xml.Linq;
+using RoyalDocument.Desktop;
 
 namespace RoyalDocumentLibrary
 {
@@ -138,6 +139,12 @@ namespace RoyalDocumentLibrary
             {
                 element.Add(((RoyalFolder)obj).Children.Select(ToXml));
             }
+            if (obj is RoyalFile)
+            {
+                element.Add(((RoyalFile)obj).Tables.Select(t => new XElement("Table",
+                    new XAttribute("IdColumn", t.IdColumn), new XAttribute("Name", t.Name), new XAttribute("Description", t.Description), new XAttribute("Order", t.Order),
+                    t.Columns.Select(c => new XElement("Column", new XAttribute("Name", c.Name), new XAttribute("Reference", c.Reference))))));
+            }
             return element;
         }
 
@@ -146,6 +153,17 @@ namespace RoyalDocumentLibrary
             obj.Id = (Guid)element.Attribute("Id");
             obj.Name = (string)element.Attribute("Name");
             obj.Description = (string)element.Attribute("Description");
+            foreach (XElement table in element.Elements("Table"))
+            {
+                ((RoyalFile)obj).Tables.Add(new RoyalTable
+                {
+                    IdColumn = (Guid)table.Attribute("IdColumn"),
+                    Name = (string)table.Attribute("Name"),
+                    Description = (string)table.Attribute("Description"),
+                    Order = (int)table.Attribute("Order"),
+                    Columns = table.Elements("Column").Select(c => new RoyalColumn((string)c.Attribute("Name"), (Guid)c.Attribute("Reference"))).ToList()
+                });
+            }
             foreach (XElement childElement in element.Elements("Object"))
             {
                 var child = (RoyalBase)Activator.CreateInstance(typeof(RoyalDocument).Assembly.GetType((string)childElement.Attribute("Type"), true));

@@ -58,17 +58,21 @@ $doc.GetValue('labelKey')
         }
 
         [Fact]
-        public void NewRoyalApplicationDocumentWritesTheStoresDocumentToItsFile()
+        public void NewRoyalApplicationDocumentWritesTheStoresDocumentWithItsSettingTablesToItsFile()
         {
             string file = Path.Combine(folder, "new", "app.xml");
             List<ErrorRecord> errors;
             var output = Shell.Run(ObjectCmdletTests.Setup + @"
+$doc.AddObject([RoyalDocument.Desktop.RoyalFile]@{ Name = 'ApplicationSetting' }, [guid]::Empty, $false, $false)
 (New-RoyalApplicationDocument -Store $store -Name 'Doc' -FileName '" + file + @"').Name
 New-RoyalApplicationDocument -Store $store -Name 'Doc' -FileName 'relative.xml' -WarningVariable warned -WarningAction SilentlyContinue
 $warned.Count
+$tables = ($store.OpenDocument('" + file + @"', '').Children | Where-Object Name -eq 'ApplicationSetting').Tables
+$tables.Name -join ','
+$tables[0].IdColumn -ne [guid]::Empty -and ($tables[1].Columns | Where-Object Name -eq 'ParentId').Reference -eq $tables[0].IdColumn
 ", out errors);
             Assert.Empty(errors);
-            Assert.Equal(new object[] { "Doc", 1 }, output);
+            Assert.Equal(new object[] { "Doc", 1, "UserActionSetting,ApplicationSetting,UserQuerySetting", true }, output);
             Assert.Contains("Servers", File.ReadAllText(file));
         }
 
