@@ -25,11 +25,7 @@ namespace DallaRex.PowerShell {
             set { _Object = value; }
         }
 
-        /// <summary>
-        /// Both parameters declare Position 0 and both take pipeline input, so they are normally
-        /// bound by name.
-        /// </summary>
-        [Parameter(Position = 0, ValueFromPipeline = true, Mandatory = true,
+        [Parameter(Position = 1, ValueFromPipeline = true, Mandatory = true,
                 ValueFromPipelineByPropertyName = true,
                 HelpMessage = "The Folder where to move the Object")]
         public RoyalFolder TargetFolder {

@@ -165,17 +165,22 @@ namespace DallaRex.PowerShell
                             }
 
                             // The abort query is enabled only for the length of the archive and
-                            // disabled again afterwards; if Archive throws, the disable call never
-                            // runs.
+                            // disabled again afterwards, also when Archive throws.
                             RoyalDocumentUtility.SetIgnoredQuery(document,
                                                                  RoyalDocumentConstants.ArchivmentAbortQueryEnabled);
-                            RoyalDocumentUtility.Archive(document,
-                                                         documentFilePath);
-                            // Registered after the archive, so the abort query is not among the
-                            // managers while the file is being written.
-                            RoyalTransaction.GetQueryManagers().Add(RoyalDocumentConstants.ArchivmentAbortQuery);
-                            RoyalDocumentUtility.SetIgnoredQuery(document,
-                                                                 RoyalDocumentConstants.ArchivmentAbortQueryDisabled);
+                            try
+                            {
+                                RoyalDocumentUtility.Archive(document,
+                                                             documentFilePath);
+                                // Registered after the archive, so the abort query is not among the
+                                // managers while the file is being written.
+                                RoyalTransaction.GetQueryManagers().Add(RoyalDocumentConstants.ArchivmentAbortQuery);
+                            }
+                            finally
+                            {
+                                RoyalDocumentUtility.SetIgnoredQuery(document,
+                                                                     RoyalDocumentConstants.ArchivmentAbortQueryDisabled);
+                            }
                         }
 
                         WriteObject(document);

@@ -5,8 +5,8 @@ using RoyalDocumentLibrary;
 namespace DallaRex.PowerShell {
     /// <summary>
     /// Creates one object per entry in Name inside Folder and writes each to the pipeline, cast to
-    /// its concrete V1 type. ConfirmImpact None means ShouldProcess would never prompt, and
-    /// ProcessRecord never calls it anyway.
+    /// its concrete V1 type. Each name goes through ShouldProcess, so -WhatIf creates nothing;
+    /// ConfirmImpact None means it prompts only with -Confirm.
     /// </summary>
     [Cmdlet(VerbsCommon.New, "RoyalObject", ConfirmImpact = ConfirmImpact.None,
             SupportsShouldProcess = true)]
@@ -109,6 +109,9 @@ namespace DallaRex.PowerShell {
             // names.
             for (i = 0; i < names.Length; i++) {
                 name = names[i];
+                if (!ShouldProcess(name)) {
+                    continue;
+                }
                 // The store is looked up again for every name even though Folder does not change
                 // inside the loop.
                 obj = CmdLetHelper.FindStore(Folder).CreateObjectByStringType(typeString, false);
@@ -138,9 +141,8 @@ namespace DallaRex.PowerShell {
         /// "QUIZPAGE" and "QuizPage" both give V1.QuizPage.
         /// </summary>
         private Type ConvertStringToType(string typeString) {
-            // ToLower uses the current culture, and a null typeString throws
-            // NullReferenceException here.
-            switch (typeString.ToLower()) {
+            // A null typeString throws NullReferenceException here.
+            switch (typeString.ToLowerInvariant()) {
                 case "biochemistrydocument": {
                     return typeof(V1.BiochemistryDocument);
                 }

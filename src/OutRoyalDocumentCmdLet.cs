@@ -53,7 +53,8 @@ namespace DallaRex.PowerShell
             Exception exception;
             string accessLevel;
 
-            string oldKeyLabel, oldKeyTip;
+            string oldKeyLabel = null, oldKeyTip = null;
+            bool keysBlanked = false;
 
             if (Document == null)
             {
@@ -75,7 +76,7 @@ namespace DallaRex.PowerShell
                 }
 
                 // Choose folder to create document database on 
-                directory = Path.GetDirectoryName(FileName);
+                directory = Path.GetDirectoryName(GetUnresolvedProviderPathFromPSPath(FileName));
                 fileName = Path.GetFileName(FileName);
 
                 if (Directory.Exists(directory))
@@ -89,13 +90,14 @@ namespace DallaRex.PowerShell
 
                         if (RoyalDocumentHelper.IsSolitDataBase(FileName))
                         {
-                            DocumentHelper.CopyToSolitDataBase(Document, FileName, oldKeyLabel, oldKeyTip);
+                            DocumentHelper.CopyToSolitDataBase(Document, Path.Combine(directory, fileName), oldKeyLabel, oldKeyTip);
                         }
                         else
                         {
                             RemoteObjectHelper.UpdateProgressStatus(Document, 1, 1);
-                            // Key values are blanked before saving and restored afterwards. If a
-                            // step throws in between, the catch does not restore them.
+                            // Key values are blanked before saving and restored afterwards, or in
+                            // the catch if a step throws in between.
+                            keysBlanked = true;
                             RemoteObjectHelper.SetAccessKeyValue(Document, RemoteObjectHelper.PvdfGetProfileString(Document, "Preferences", "tblDocKeys", msRoot.msKeyLabel), "");
                             RemoteObjectHelper.SetAccessKeyValue(Document, RemoteObjectHelper.PvdfGetProfileString(Document, "Preferences", "tblDocKeys", msRoot.msKeyTip), "");
 
@@ -120,6 +122,11 @@ namespace DallaRex.PowerShell
                     }
                     catch (Exception ex)
                     {
+                        if (keysBlanked)
+                        {
+                            RemoteObjectHelper.SetAccessKeyValue(Document, RemoteObjectHelper.PvdfGetProfileString(Document, "Preferences", "tblDocKeys", msRoot.msKeyLabel), oldKeyLabel);
+                            RemoteObjectHelper.SetAccessKeyValue(Document, RemoteObjectHelper.PvdfGetProfileString(Document, "Preferences", "tblDocKeys", msRoot.msKeyTip), oldKeyTip);
+                        }
                         // Any helper failure ends the pipeline as an InvalidOperation error.
                         ThrowTerminatingError(new ErrorRecord(ex, "DoData", ErrorCategory.InvalidOperation, ex));
                     }

@@ -65,8 +65,8 @@ namespace DallaRex.PowerShell
                     string old = "";
                     string pwd = "";
                     string last = "";
-                    // The old password is asked for only when the document already has one. The
-                    // new password is typed twice.
+                    // The old password is asked for, and must match, only when the document
+                    // already has one. The new password is typed twice.
                     if (interactive.IsPresent)
                     {
                         if (!string.IsNullOrEmpty(doc.CurrentPassword))
@@ -77,6 +77,12 @@ namespace DallaRex.PowerShell
                             Collection<PSObject> type = InvokeCommand.InvokeScript("Read-Host -AsSecureString");
                             old = ToPlainText((SecureString)type[0].BaseObject);
                             OldPassword = (SecureString)type[0].BaseObject;
+                            if (old != doc.CurrentPassword)
+                            {
+                                Exception err = new Exception("Old password does not match");
+                                WriteError(new ErrorRecord(err, "OldPasswordDoesNotMatch", ErrorCategory.InvalidArgument, err));
+                                return;
+                            }
                         }
                         Host.UI.Write("New password: ");
                         Collection<PSObject> collection = InvokeCommand.InvokeScript("Read-Host -AsSecureString");

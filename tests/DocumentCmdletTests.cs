@@ -25,6 +25,8 @@ namespace DallaRex.PowerShell.Tests
             var output = Shell.Run(Saved("doc.xml") + @"
 $doc.FileName = '" + Path.Combine(folder, "own.xml") + @"'
 Out-RoyalDocument -Document $doc
+Set-Location '" + folder + @"'
+Out-RoyalDocument -Document $doc -FileName 'bare.xml'
 $reopened = $store.OpenDocument('" + file + @"', '')
 $reopened.Name
 (Get-RoyalObject -Folder $reopened).Name -join ','
@@ -33,6 +35,7 @@ $reopened.Name
 ");
             Assert.Equal(new object[] { "Doc", "Servers", "d,d,d", 2 }, output);
             Assert.True(File.Exists(Path.Combine(folder, "own.xml")));
+            Assert.True(File.Exists(Path.Combine(folder, "bare.xml")));
         }
 
         [Fact]
@@ -50,6 +53,8 @@ $doc.SetValue('Preferences/tblDocKeys/KeyLabel', 'labelKey')
 $doc.SetValue('labelKey', 'secret')
 Out-RoyalDocument -Document $doc -FileName '" + Path.Combine(folder, "d.xml") + @"'
 Out-RoyalDocument -Document $doc -FileName '" + Path.Combine(folder, "d.sdb") + @"'
+$taken = New-Item -ItemType Directory '" + Path.Combine(folder, "taken") + @"'
+try { Out-RoyalDocument -Document $doc -FileName $taken.FullName } catch { }
 $doc.GetValue('labelKey')
 ");
             Assert.Equal("secret", output.Single());
@@ -134,6 +139,7 @@ $store.OpenDocument('" + file + @"', 'new').Children[0].Name
         [Theory]
         [InlineData("-OldPassword (ConvertTo-SecureString 'wrong' -AsPlainText) -NewPassword (ConvertTo-SecureString 'new' -AsPlainText)", "OldPasswordDoesNotMatch")]
         [InlineData("-OldPassword (ConvertTo-SecureString 'old' -AsPlainText)", "NewPasswordEmpty")]
+        [InlineData("-Interactive", "OldPasswordDoesNotMatch")]
         public void SetDallaRexPasswordRefusesAWrongOldOrAnEmptyNewPassword(string arguments, string errorId)
         {
             string file = Path.Combine(folder, "doc.xml");
@@ -142,6 +148,8 @@ $store.OpenDocument('" + file + @"', 'new').Children[0].Name
 $file = [DallaRexLibrary.DallaRex]::new('" + file + @"')
 $file.Password = 'old'
 Set-DallaRexType -Document $file -Type Protected
+$typed = [Collections.Queue]::new(@('wrong', 'new', 'new'))
+function Read-Host { ConvertTo-SecureString $typed.Dequeue() -AsPlainText }
 Set-DallaRexPassword -Document $file " + arguments + @"
 [DallaRexLibrary.DallaRex]::new('" + file + @"').Load('old')
 ", out errors);

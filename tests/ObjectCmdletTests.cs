@@ -29,11 +29,12 @@ $objects = New-RoyalObject -Folder $folder -TypeString TextObject -Name 'b', 'a'
         [Fact]
         public void NewRoyalObjectCreatesTypedObjectsInTheFolder()
         {
-            var output = Shell.Run(Setup + "$objects; New-RoyalObject -Folder $doc -TypeString QUIZPAGE -Name q");
+            var output = Shell.Run(Setup + "$objects; New-RoyalObject -Folder $doc -TypeString QUIZPAGE -Name q; New-RoyalObject -Folder $doc -TypeString TextObject -Name w -WhatIf; $doc.Children.Count");
             Assert.Equal(new[] { "b", "a", "c" }, output.Take(3).Cast<V1.TextObject>().Select(o => o.Name));
             Assert.All(output.Take(3).Cast<RoyalBase>(), o => Assert.Equal("d", o.Description));
             Assert.Equal("Servers", ((RoyalBase)output[0]).Parent.Name);
             Assert.IsType<V1.QuizPage>(output[3]);
+            Assert.Equal(2, output[4]);
         }
 
         [Fact]
@@ -105,7 +106,7 @@ $null = Set-RoyalSortOrder -Folder $folder -Criteria1 Name
         [Fact]
         public void MoveRoyalObjectPutsTheObjectIntoTheTargetFolder()
         {
-            var output = Shell.Run(Setup + "Move-RoyalObject -Object $objects[1] -TargetFolder $doc; (Get-RoyalObject -Folder $doc).Name -join ','; (Get-RoyalObject -Folder $folder).Name -join ','");
+            var output = Shell.Run(Setup + "Move-RoyalObject $objects[1] $doc; (Get-RoyalObject -Folder $doc).Name -join ','; (Get-RoyalObject -Folder $folder).Name -join ','");
             Assert.Equal(new object[] { true, "Servers,a", "b,c" }, output);
         }
 
