@@ -58,13 +58,13 @@ namespace DallaRex.PowerShell
         /// </summary>
         protected override void ProcessRecord()
         {
-            var reason = DiskOptions.IncreaseReference(OutlineDictionary.IncreaseReference(195062), OutlineDictionary.IncreaseReference(127424), QueueTree.IncreaseReference(ContextEditor.IncreaseReference(this)));
-            var previousGenerator = "";
-            var initialProcess = OutlineDictionary.IncreaseReference(195121);
+            var description = DiskOptions.IncreaseReference(OutlineDictionary.IncreaseReference(195062), OutlineDictionary.IncreaseReference(127424), QueueTree.IncreaseReference(ContextEditor.IncreaseReference(this)));
+            var warning = "";
+            var caption = OutlineDictionary.IncreaseReference(195121);
 
-            if (BitmapCollection.IncreaseReference(this, reason, previousGenerator, initialProcess))
+            if (BitmapCollection.IncreaseReference(this, description, warning, caption))
             {
-                var processStarted = DiskOptions.IncreaseReference(OutlineDictionary.IncreaseReference(195164), OutlineDictionary.IncreaseReference(127424), QueueTree.IncreaseReference(ContextEditor.IncreaseReference(this)));
+                var query = DiskOptions.IncreaseReference(OutlineDictionary.IncreaseReference(195164), OutlineDictionary.IncreaseReference(127424), QueueTree.IncreaseReference(ContextEditor.IncreaseReference(this)));
                 try
                 {
                     // This runs when the state check is false, or when it is true and Force is
@@ -83,7 +83,7 @@ namespace DallaRex.PowerShell
                         {
                             // Closing happens only on a yes. A no produces the message at 333, and
                             // the document is left open.
-                            if (ToolboxList.IncreaseReference(this, processStarted, initialProcess))
+                            if (ToolboxList.IncreaseReference(this, query, caption))
                             {
                                 ViewContext.IncreaseReference(VectorSite.IncreaseReference(ContextEditor.IncreaseReference(this)), ContextEditor.IncreaseReference(this), (OutlineAttribute.IncreaseReference(25352) != 0));
                             }
@@ -94,12 +94,11 @@ namespace DallaRex.PowerShell
                         }
                     }
                 }
-                catch (Exception msg2)
+                catch (Exception ex)
                 {
-                    var msg = msg2;
                     // Exceptions from closing are reported per document, so a pipeline of
                     // documents continues past one failure.
-                    BitmapSite.IncreaseReference(this, SolutionTable.IncreaseReference(msg, DiskOptions.IncreaseReference(OutlineDictionary.IncreaseReference(195372), QueueTree.IncreaseReference(ContextEditor.IncreaseReference(this)), msg), (ErrorCategory)OutlineAttribute.IncreaseReference(25356), msg));
+                    BitmapSite.IncreaseReference(this, SolutionTable.IncreaseReference(ex, DiskOptions.IncreaseReference(OutlineDictionary.IncreaseReference(195372), QueueTree.IncreaseReference(ContextEditor.IncreaseReference(this)), ex), (ErrorCategory)OutlineAttribute.IncreaseReference(25356), ex));
                 }
             }
         }

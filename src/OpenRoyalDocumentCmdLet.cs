@@ -103,27 +103,27 @@ namespace DallaRex.PowerShell
         /// </summary>
         protected override void ProcessRecord()
         {
-            var msg = ControlDesigner.IncreaseReference(OutlineDictionary.IncreaseReference(193223), OutlineDictionary.IncreaseReference(127424), ResourceLayout.IncreaseReference(this), BookmarkOptions.IncreaseReference(this));
-            var logMessage = string.Empty;
-            var initialProcess = OutlineDictionary.IncreaseReference(193350);
+            var description = ControlDesigner.IncreaseReference(OutlineDictionary.IncreaseReference(193223), OutlineDictionary.IncreaseReference(127424), ResourceLayout.IncreaseReference(this), BookmarkOptions.IncreaseReference(this));
+            var warning = string.Empty;
+            var caption = OutlineDictionary.IncreaseReference(193350);
 
             // Nothing below runs when this check returns false, so no handlers are attached and no
             // document is touched.
-            if (BitmapCollection.IncreaseReference(this, msg, logMessage, initialProcess))
+            if (BitmapCollection.IncreaseReference(this, description, warning, caption))
             {
                 // This stays empty unless the condition below holds. The path built from it then
                 // has no base prefix.
-                var processPath = string.Empty;
+                var currentPath = string.Empty;
                 if (ToolbarDesigner.IncreaseReference(NetworkEventArgs.IncreaseReference(ActivityOptions.IncreaseReference(MenuItemStream.IncreaseReference(ConfigFactory.IncreaseReference(DomainToken.IncreaseReference(this))))), OutlineDictionary.IncreaseReference(193417)))
                 {
-                    processPath = MenuList.IncreaseReference(EmulatorSerializer.IncreaseReference(MenuItemStream.IncreaseReference(ConfigFactory.IncreaseReference(DomainToken.IncreaseReference(this)))));
+                    currentPath = MenuList.IncreaseReference(EmulatorSerializer.IncreaseReference(MenuItemStream.IncreaseReference(ConfigFactory.IncreaseReference(DomainToken.IncreaseReference(this)))));
                 }
 
                 // The file name is used as given when the check passes. Otherwise it is combined
-                // with processPath and passed through one more step.
+                // with currentPath and passed through one more step.
                 var fp = SolutionSettings.IncreaseReference(ResourceLayout.IncreaseReference(this))
                     ? ResourceLayout.IncreaseReference(this)
-                    : ControlEditor.IncreaseReference(DockingPaneService.IncreaseReference(processPath, ResourceLayout.IncreaseReference(this)));
+                    : ControlEditor.IncreaseReference(DockingPaneService.IncreaseReference(currentPath, ResourceLayout.IncreaseReference(this)));
 
                 var openDocuments = PackageConverter.IncreaseReference(BitmapType.IncreaseReference(BookmarkOptions.IncreaseReference(this)));
                 // Each open document in the store is compared with the target path. A document that
@@ -217,22 +217,22 @@ namespace DallaRex.PowerShell
         /// </summary>
         private void OnConfirmationRequested(object sender, RoyalEventArgs args)
         {
-            var reason = PackageEditor.IncreaseReference();
-            SymbolToken.IncreaseReference(reason, OutlineDictionary.IncreaseReference(193846));
+            var prompt = PackageEditor.IncreaseReference();
+            SymbolToken.IncreaseReference(prompt, OutlineDictionary.IncreaseReference(193846));
 
             var processName = QueueTree.IncreaseReference(PartitionResolver.IncreaseReference(args));
             var processId = FormOptions.IncreaseReference(PartitionResolver.IncreaseReference(args));
-            SymbolToken.IncreaseReference(reason, DiskOptions.IncreaseReference(OutlineDictionary.IncreaseReference(194068), processName, processId.ToString()));
-            OutlineSite.IncreaseReference(reason);
-            SymbolToken.IncreaseReference(reason, OutlineDictionary.IncreaseReference(194230));
-            SymbolToken.IncreaseReference(reason, OutlineDictionary.IncreaseReference(194355));
-            SymbolToken.IncreaseReference(reason, OutlineDictionary.IncreaseReference(194539));
-            SymbolToken.IncreaseReference(reason, OutlineDictionary.IncreaseReference(194652));
+            SymbolToken.IncreaseReference(prompt, DiskOptions.IncreaseReference(OutlineDictionary.IncreaseReference(194068), processName, processId.ToString()));
+            OutlineSite.IncreaseReference(prompt);
+            SymbolToken.IncreaseReference(prompt, OutlineDictionary.IncreaseReference(194230));
+            SymbolToken.IncreaseReference(prompt, OutlineDictionary.IncreaseReference(194355));
+            SymbolToken.IncreaseReference(prompt, OutlineDictionary.IncreaseReference(194539));
+            SymbolToken.IncreaseReference(prompt, OutlineDictionary.IncreaseReference(194652));
 
             // The slots filled here are passed together as a single argument to the prompt call.
             var scriptParts = AddinProvider.IncreaseReference(OutlineAttribute.IncreaseReference(25276));
             scriptParts[OutlineAttribute.IncreaseReference(25280)] = OutlineDictionary.IncreaseReference(194747);
-            scriptParts[OutlineAttribute.IncreaseReference(25284)] = reason;
+            scriptParts[OutlineAttribute.IncreaseReference(25284)] = prompt;
             scriptParts[OutlineAttribute.IncreaseReference(25288)] = BookmarkSet.IncreaseReference();
             scriptParts[OutlineAttribute.IncreaseReference(25292)] = OutlineDictionary.IncreaseReference(194770);
             scriptParts[OutlineAttribute.IncreaseReference(25296)] = BookmarkSet.IncreaseReference();

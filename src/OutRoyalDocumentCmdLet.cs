@@ -13,17 +13,17 @@ namespace DallaRex.PowerShell
     [Cmdlet(VerbsData.Out, "RoyalDocument", ConfirmImpact = ConfirmImpact.Medium, SupportsShouldProcess=true)]
     public class OutRoyalDocumentCmdLet: PSCmdlet
     {
-        private RoyalDocumentLibrary.RoyalDocument pattern;
+        private RoyalDocumentLibrary.RoyalDocument document;
 
         [Parameter(Position = 0, ValueFromPipeline = true, Mandatory = true, ValueFromPipelineByPropertyName = true)]
         public RoyalDocumentLibrary.RoyalDocument Document
         {
             get { 
-				return pattern; 
+				return document; 
 			}
 
             set { 
-				pattern = value; 
+				document = value; 
 			}
         }
 

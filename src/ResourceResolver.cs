@@ -10,7 +10,7 @@ namespace DallaRex.PowerShell
     /// </summary>
     internal sealed class ResourceResolver
     {
-        private static readonly Assembly Hyperlink;
+        private static readonly Assembly EmbeddedAssembly;
 
         /// <summary>
         /// The handlers are hooked before Assembly.Load, because that load is answered by
@@ -21,15 +21,15 @@ namespace DallaRex.PowerShell
             AppDomain.CurrentDomain.ResourceResolve += new ResolveEventHandler(ResourceResolver.ResolveResource);
             AppDomain.CurrentDomain.AssemblyResolve += new ResolveEventHandler(ResourceResolver.ResolveAssembly);
             Assembly executingAssembly = Assembly.GetExecutingAssembly();
-            string name = Indication(executingAssembly);
-            Hyperlink = Assembly.Load(name);
+            string name = GetEmbeddedAssemblyName(executingAssembly);
+            EmbeddedAssembly = Assembly.Load(name);
         }
 
         /// <summary>
         /// Calling this forces the static constructor to run, so the handlers are in place before
         /// anything needs the embedded assembly.
         /// </summary>
-        internal static void Source()
+        internal static void Initialize()
         {
             try
             {
@@ -44,20 +44,20 @@ namespace DallaRex.PowerShell
 
         static Assembly ResolveAssembly(object sender, ResolveEventArgs args)
         {
-            Assembly pack = default;
+            Assembly executingAssembly = default;
             string assemblyDescriptor = default;
             Stream stream = default;
             byte[] assemblyData = default;
 
             try
             {
-                pack = Assembly.GetExecutingAssembly();
-                assemblyDescriptor = Indication(pack);
-                // Only the name built by Indication is answered; returning null lets other
+                executingAssembly = Assembly.GetExecutingAssembly();
+                assemblyDescriptor = GetEmbeddedAssemblyName(executingAssembly);
+                // Only the name built by GetEmbeddedAssemblyName is answered; returning null lets other
                 // resolvers handle every other request.
                 if (args.Name == assemblyDescriptor)
                 {
-                    stream = pack.GetManifestResourceStream(assemblyDescriptor);
+                    stream = executingAssembly.GetManifestResourceStream(assemblyDescriptor);
                     assemblyData = PageResolver.ReadResource(97L, stream);
                     return Assembly.Load(assemblyData);
                 }
@@ -66,7 +66,7 @@ namespace DallaRex.PowerShell
             }
             catch (Exception x)
             {
-                SmartTemplate.ThrowException(x, sender, args, pack, assemblyDescriptor, stream, assemblyData);
+                SmartTemplate.ThrowException(x, sender, args, executingAssembly, assemblyDescriptor, stream, assemblyData);
                 throw;
             }
         }
@@ -75,7 +75,7 @@ namespace DallaRex.PowerShell
         /// Takes the simple name from the full name and appends '&amp;', e.g. "A, Version=..."
         /// gives "A&amp;".
         /// </summary>
-        static string Indication(Assembly assembly)
+        static string GetEmbeddedAssemblyName(Assembly assembly)
         {
             string input = default;
             int index = default;
@@ -109,15 +109,15 @@ namespace DallaRex.PowerShell
             {
                 // When the embedded assembly is loaded, answers only if one of its resource names
                 // contains the requested name.
-                if (Hyperlink != null)
+                if (EmbeddedAssembly != null)
                 {
-                    resourceNames = Hyperlink.GetManifestResourceNames();
+                    resourceNames = EmbeddedAssembly.GetManifestResourceNames();
                     for (index = 0; index < resourceNames.Length; index++)
                     {
                         resourceName = resourceNames[index];
                         if (resourceName.Contains(args.Name))
                         {
-                            result = Hyperlink;
+                            result = EmbeddedAssembly;
                             return result;
                         }
                     }
@@ -125,7 +125,7 @@ namespace DallaRex.PowerShell
                     return null;
                 }
 
-                return Hyperlink;
+                return EmbeddedAssembly;
             }
             catch (Exception x)
             {

@@ -74,9 +74,9 @@ namespace DallaRex.PowerShell
                             Host.UI.Write("Old password: ");
                             // Read-Host is run as script so the input is masked and returned as a
                             // SecureString.
-                            Collection<PSObject> type = InvokeCommand.InvokeScript("Read-Host -AsSecureString");
-                            old = ToPlainText((SecureString)type[0].BaseObject);
-                            OldPassword = (SecureString)type[0].BaseObject;
+                            Collection<PSObject> oldInput = InvokeCommand.InvokeScript("Read-Host -AsSecureString");
+                            old = ToPlainText((SecureString)oldInput[0].BaseObject);
+                            OldPassword = (SecureString)oldInput[0].BaseObject;
                             if (old != doc.CurrentPassword)
                             {
                                 Exception err = new Exception("Old password does not match");
