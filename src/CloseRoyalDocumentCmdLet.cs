@@ -81,7 +81,7 @@ namespace DallaRex.PowerShell
                     {
                         if (!PaneInfo.IncreaseReference(ProcessType.IncreaseReference(this)))
                         {
-                            // Closing happens only on a yes. A no produces the message at 333, and
+                            // Closing happens only on a yes. A no writes the warning below, and
                             // the document is left open.
                             if (ToolboxList.IncreaseReference(this, query, caption))
                             {

@@ -191,8 +191,8 @@ namespace DallaRex.PowerShell
                         }
                     }
 
-                    // This is reached only when the open succeeded, or when the check at 134 did
-                    // not apply.
+                    // This is reached only when the open succeeded, or when the check on the opened
+                    // document did not apply.
                     OptionsSite.IncreaseReference(this, doc);
                 }
                 catch (Exception ex)
@@ -253,7 +253,7 @@ namespace DallaRex.PowerShell
             else if (ToolbarDesigner.IncreaseReference(answer, OutlineDictionary.IncreaseReference(194801)) || ToolbarDesigner.IncreaseReference(answer, OutlineDictionary.IncreaseReference(194804)))
             {
                 // The third answer sets both a value and a text on the event args. It returns
-                // early, so the assignment at 216 is skipped.
+                // early, so the assignment after the branches is skipped.
                 ImageSerializer.IncreaseReference(args, OutlineAttribute.IncreaseReference(25316) != 0);
                 DialogInvoker.IncreaseReference(args, OutlineDictionary.IncreaseReference(194807));
                 return;
@@ -293,8 +293,8 @@ namespace DallaRex.PowerShell
                 }
             }
 
-            // In interactive mode the prompted value is stored on the cmdlet first, so the read at
-            // 248 picks it up.
+            // In interactive mode the prompted value is stored on the cmdlet first, so the password read
+            // below picks it up.
             if (PaneInfo.IncreaseReference(ToolbarStream.IncreaseReference(this)))
             {
                 DeploymentInvoker.IncreaseReference(ActionSet.IncreaseReference(TemplateInfo.IncreaseReference(this)), OutlineDictionary.IncreaseReference(194871));
