@@ -27,7 +27,7 @@ namespace DallaRex.PowerShell
                 }
                 catch (System.Exception ex)
                 {
-                    TemplateType.IncreaseReference(ex, (object)this);
+                    TemplateType.IncreaseReference(ex, this);
                     throw;
                 }
             }
@@ -39,7 +39,7 @@ namespace DallaRex.PowerShell
                 }
                 catch (System.Exception ex)
                 {
-                    TemplateType.QuoteAspect(ex, (object)this, (object)value);
+                    TemplateType.QuoteAspect(ex, this, value);
                     throw;
                 }
             }
@@ -56,7 +56,7 @@ namespace DallaRex.PowerShell
                 }
                 catch (System.Exception ex)
                 {
-                    TemplateType.IncreaseReference(ex, (object)this);
+                    TemplateType.IncreaseReference(ex, this);
                     throw;
                 }
             }
@@ -68,7 +68,7 @@ namespace DallaRex.PowerShell
                 }
                 catch (System.Exception ex)
                 {
-                    TemplateType.QuoteAspect(ex, (object)this, (object)value);
+                    TemplateType.QuoteAspect(ex, this, value);
                     throw;
                 }
             }
@@ -97,16 +97,16 @@ namespace DallaRex.PowerShell
                     copy = ToolbarTable.IncreaseReference(DirectoryTable.IncreaseReference(this), OutlineAttribute.IncreaseReference(25728) != 0);
                     // Guid.Empty is passed as an identifier argument to the attach call.
                     MenuItemDictionary.IncreaseReference(BookmarkLoader.IncreaseReference(this), copy, System.Guid.Empty, OutlineAttribute.IncreaseReference(25732) != 0, OutlineAttribute.IncreaseReference(25736) != 0);
-                    OptionsSite.IncreaseReference(this, (object)(OutlineAttribute.IncreaseReference(25740) != 0));
+                    OptionsSite.IncreaseReference(this, OutlineAttribute.IncreaseReference(25740) != 0);
                     return;
                 }
-                OptionsSite.IncreaseReference(this, (object)(OutlineAttribute.IncreaseReference(25744) != 0));
+                OptionsSite.IncreaseReference(this, OutlineAttribute.IncreaseReference(25744) != 0);
             }
             catch (System.Exception ex)
             {
                 // Exceptions are reported with the locals and then rethrown. Partial work, such as
                 // a copy created but not yet attached, is not undone.
-                TemplateType.FormatDirectory(ex, (object)this, (object)description, (object)warning, (object)caption, (object)copy);
+                TemplateType.FormatDirectory(ex, this, description, warning, caption, copy);
                 throw;
             }
         }

@@ -26,13 +26,11 @@ namespace DallaRex.PowerShell
             string outputData = "";
             if (doc.CurrentFileType == DallaRexLibrary.RoyalFileFormat.Open)
             {
-                DallaRexType type = DallaRexType.Open;
-                outputData = type.ToString();
+                outputData = DallaRexType.Open.ToString();
             }
             else if (doc.CurrentFileType == DallaRexLibrary.RoyalFileFormat.PasswordProtected)
             {
-                DallaRexType type = DallaRexType.Protected;
-                outputData = type.ToString();
+                outputData = DallaRexType.Protected.ToString();
             }
             // Writes an empty string when the format is neither Open nor PasswordProtected.
             WriteObject(outputData);

@@ -181,9 +181,7 @@ namespace DallaRex.PowerShell
         {
             // The name is escaped, so it matches as a literal, case-sensitive substring anywhere
             // in the object name; "*" is not a wildcard here.
-            var pattern = Regex.Escape(name);
-            var options = RegexOptions.None;
-            var regex = new Regex(pattern, options);
+            var regex = new Regex(Regex.Escape(name));
             foreach (var child in childList)
             {
                 // This depends only on the name and stays the same for every child.
@@ -230,14 +228,12 @@ namespace DallaRex.PowerShell
         /// </summary>
         private bool MatchesIdInDocument(RoyalBase obj)
         {
-            var id = obj.Id;
-            return string.Equals(id.ToString(), Id);
+            return string.Equals(obj.Id.ToString(), Id);
         }
 
         private bool MatchesIdInFolder(RoyalBase obj)
         {
-            var id = obj.Id;
-            return string.Equals(id.ToString(), Id);
+            return string.Equals(obj.Id.ToString(), Id);
         }
     }
 }

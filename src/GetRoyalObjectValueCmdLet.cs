@@ -23,7 +23,7 @@ namespace DallaRex.PowerShell
                 }
                 catch (System.Exception ex)
                 {
-                    TemplateType.IncreaseReference(ex, (object)this);
+                    TemplateType.IncreaseReference(ex, this);
                     throw;
                 }
             }
@@ -35,7 +35,7 @@ namespace DallaRex.PowerShell
                 }
                 catch (System.Exception ex)
                 {
-                    TemplateType.QuoteAspect(ex, (object)this, (object)value);
+                    TemplateType.QuoteAspect(ex, this, value);
                     throw;
                 }
             }
@@ -52,7 +52,7 @@ namespace DallaRex.PowerShell
                 }
                 catch (System.Exception ex)
                 {
-                    TemplateType.IncreaseReference(ex, (object)this);
+                    TemplateType.IncreaseReference(ex, this);
                     throw;
                 }
             }
@@ -64,7 +64,7 @@ namespace DallaRex.PowerShell
                 }
                 catch (System.Exception ex)
                 {
-                    TemplateType.QuoteAspect(ex, (object)this, (object)value);
+                    TemplateType.QuoteAspect(ex, this, value);
                     throw;
                 }
             }
@@ -85,7 +85,7 @@ namespace DallaRex.PowerShell
                     // The null argument is the default passed to the generic lookup. Whether a
                     // missing property yields that default or throws is decided by the library;
                     // either way the result is written or the error is recorded.
-                    result = AssistantTable.IncreaseReference(this).GetPropertyValue<object>(OptionsType.IncreaseReference(this), (object)null);
+                    result = AssistantTable.IncreaseReference(this).GetPropertyValue<object>(OptionsType.IncreaseReference(this), null);
                     OptionsSite.IncreaseReference(this, result);
                 }
                 catch (System.Exception caught)
@@ -98,7 +98,7 @@ namespace DallaRex.PowerShell
             }
             catch (System.Exception ex)
             {
-                TemplateType.ListSymbol(ex, (object)this, result, (object)error);
+                TemplateType.ListSymbol(ex, this, result, error);
                 throw;
             }
         }

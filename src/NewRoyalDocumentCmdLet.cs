@@ -105,12 +105,7 @@ namespace DallaRex.PowerShell
                 String format = OutlineDictionary.IncreaseReference(190955);
                 // Message arguments in order: name, file name, store, then a second text from the
                 // message table.
-                object[] formatArguments = new object[4];
-                formatArguments[0] = Name;
-                formatArguments[1] = FileName;
-                formatArguments[2] = Store;
-                formatArguments[3] = OutlineDictionary.IncreaseReference(127424);
-                message = String.Format(format, formatArguments);
+                message = String.Format(format, Name, FileName, Store, OutlineDictionary.IncreaseReference(127424));
                 warning = "";
                 caption = "Creating a Document";
                 // With -WhatIf this only prints the message and creates nothing.

@@ -80,7 +80,6 @@ namespace DallaRex.PowerShell {
         /// </summary>
         protected override void ProcessRecord() {
             String typeString = "";
-            RoyalObjectType type;
             String[] names;
             int i;
             String name;
@@ -99,8 +98,7 @@ namespace DallaRex.PowerShell {
             if (!String.IsNullOrEmpty(_TypeString)) {
                 typeString = _TypeString;
             } else {
-                type = Type;
-                typeString = type.ToString();
+                typeString = Type.ToString();
             }
 
             // Create the objects:

@@ -107,7 +107,7 @@ namespace DallaRex.PowerShell
 
                             // The access level is read back from the document after the save and
                             // applied again for the same target path.
-                            accessLevel = Document.GetValue("KocrVf4etg");
+                            accessLevel = Document.GetValue(DocumentHelper.AccessLevelValue);
 
                             DocumentHelper.SetAccessLevel(Document, accessLevel, FileName);    
 

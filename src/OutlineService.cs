@@ -46,7 +46,7 @@ namespace DallaRex.PowerShell
             }
             catch (System.Exception ex)
             {
-                TemplateType.IncreaseReference(ex, (object)reason);
+                TemplateType.IncreaseReference(ex, reason);
                 throw;
             }
         }
@@ -68,7 +68,7 @@ namespace DallaRex.PowerShell
             }
             catch (System.Exception ex)
             {
-                TemplateType.QuoteAspect(ex, (object)reason, (object)previousGenerator);
+                TemplateType.QuoteAspect(ex, reason, previousGenerator);
                 throw;
             }
         }
@@ -84,7 +84,7 @@ namespace DallaRex.PowerShell
             }
             catch (System.Exception ex)
             {
-                TemplateType.IncreaseReference(ex, (object)reason);
+                TemplateType.IncreaseReference(ex, reason);
                 throw;
             }
         }
@@ -152,7 +152,7 @@ namespace DallaRex.PowerShell
             }
             catch (System.Exception ex)
             {
-                TemplateType.ExitToolbox(ex, (object)reason, (object)builder, (object)genericArguments, (object)genericIndex, (object)parameters, (object)parameterIndex, (object)parameterTypeName);
+                TemplateType.ExitToolbox(ex, reason, builder, genericArguments, genericIndex, parameters, parameterIndex, parameterTypeName);
                 throw;
             }
         }

@@ -209,7 +209,7 @@ namespace DallaRex.PowerShell
             {
                 // Every local is passed along with the exception for the error report, then the
                 // original exception is rethrown with its stack intact.
-                TemplateType.QuoteAspect(ex, (object)reason, (object)previousGenerator, (object)classNames, (object)windowClass, (object)candidate, (object)result, (object)classNamesArray, (object)names, (object)index);
+                TemplateType.QuoteAspect(ex, reason, previousGenerator, classNames, windowClass, candidate, result, classNamesArray, names, index);
                 throw;
             }
         }
@@ -229,7 +229,7 @@ namespace DallaRex.PowerShell
             }
             catch (System.Exception ex)
             {
-                TemplateType.QuoteAspect(ex, (object)reason, (object)buffer);
+                TemplateType.QuoteAspect(ex, reason, buffer);
                 throw;
             }
         }
@@ -251,7 +251,7 @@ namespace DallaRex.PowerShell
             }
             catch (System.Exception ex)
             {
-                TemplateType.IncreaseReference(ex, (object)message);
+                TemplateType.IncreaseReference(ex, message);
                 throw;
             }
         }
@@ -381,7 +381,7 @@ namespace DallaRex.PowerShell
             }
             catch (System.Exception ex)
             {
-                TemplateType.FreeNetwork(ex, (object)kernelModule, debuggerCheck, (object)processId, (object)processHandle, remoteDebuggerCheck, (object)debuggerPresent, (object)closeHandleThrew, (object)userModule, enumWindows, (object)result);
+                TemplateType.FreeNetwork(ex, kernelModule, debuggerCheck, processId, processHandle, remoteDebuggerCheck, debuggerPresent, closeHandleThrew, userModule, enumWindows, result);
                 throw;
             }
         }

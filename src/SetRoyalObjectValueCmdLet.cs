@@ -28,7 +28,7 @@ namespace DallaRex.PowerShell
                 }
                 catch (System.Exception ex)
                 {
-                    TemplateType.IncreaseReference(ex, (object)this);
+                    TemplateType.IncreaseReference(ex, this);
                     throw;
                 }
             }
@@ -40,7 +40,7 @@ namespace DallaRex.PowerShell
                 }
                 catch (System.Exception ex)
                 {
-                    TemplateType.QuoteAspect(ex, (object)this, (object)value);
+                    TemplateType.QuoteAspect(ex, this, value);
                     throw;
                 }
             }
@@ -57,7 +57,7 @@ namespace DallaRex.PowerShell
                 }
                 catch (System.Exception ex)
                 {
-                    TemplateType.IncreaseReference(ex, (object)this);
+                    TemplateType.IncreaseReference(ex, this);
                     throw;
                 }
             }
@@ -69,7 +69,7 @@ namespace DallaRex.PowerShell
                 }
                 catch (System.Exception ex)
                 {
-                    TemplateType.QuoteAspect(ex, (object)this, (object)value);
+                    TemplateType.QuoteAspect(ex, this, value);
                     throw;
                 }
             }
@@ -86,7 +86,7 @@ namespace DallaRex.PowerShell
                 }
                 catch (System.Exception ex)
                 {
-                    TemplateType.IncreaseReference(ex, (object)this);
+                    TemplateType.IncreaseReference(ex, this);
                     throw;
                 }
             }
@@ -98,7 +98,7 @@ namespace DallaRex.PowerShell
                 }
                 catch (System.Exception ex)
                 {
-                    TemplateType.QuoteAspect(ex, (object)this, value);
+                    TemplateType.QuoteAspect(ex, this, value);
                     throw;
                 }
             }
@@ -134,11 +134,11 @@ namespace DallaRex.PowerShell
                     BitmapSite.IncreaseReference(this, SolutionTable.IncreaseReference(error, "", (System.Management.Automation.ErrorCategory)OutlineAttribute.IncreaseReference(25748), error));
                     return;
                 }
-                OptionsSite.IncreaseReference(this, (object)(OutlineAttribute.IncreaseReference(25752) != 0));
+                OptionsSite.IncreaseReference(this, OutlineAttribute.IncreaseReference(25752) != 0);
             }
             catch (System.Exception ex)
             {
-                TemplateType.FormatDirectory(ex, (object)this, (object)description, (object)warning, (object)caption, (object)error);
+                TemplateType.FormatDirectory(ex, this, description, warning, caption, error);
                 throw;
             }
         }
