@@ -9,7 +9,6 @@ namespace DallaRex.PowerShell
 {
     public partial class RoyalPropertyDefinitions
     {
-        private List<PropertyModel> reason;
         List<PropertyModel> _properties;
 
         /// <summary>
