@@ -53,8 +53,8 @@ namespace DallaRex.PowerShell
             {
                 executingAssembly = Assembly.GetExecutingAssembly();
                 assemblyDescriptor = GetEmbeddedAssemblyName(executingAssembly);
-                // Only the name built by GetEmbeddedAssemblyName is answered; returning null lets other
-                // resolvers handle every other request.
+                // Only the name built by GetEmbeddedAssemblyName is answered; returning null lets
+                // other resolvers handle every other request.
                 if (args.Name == assemblyDescriptor)
                 {
                     stream = executingAssembly.GetManifestResourceStream(assemblyDescriptor);
